@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using MergeInPlayerConfig;
 using System.Globalization;
 using System.Security.Cryptography;
 
@@ -241,7 +242,7 @@ namespace DVD_Displayer
                 {
                     if (!this._imageIsOrginial)
                     {
-                        this.pictureBox1.Image.Save(((Movie)movieList.SelectedItem).Path + "\\dvdDisplayer_Cover.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        this.pictureBox1.Image.Save(System.IO.Path.Combine(((Movie)movieList.SelectedItem).Path, "dvdDisplayer_Cover.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
                 catch (Exception theError)
@@ -626,8 +627,9 @@ namespace DVD_Displayer
 
                             // ifoLocation and Path are always set from the scanned folder and
                             // never taken from the XML. If the folder is moved, the paths still
-                            // follow it.
-                            myMovie.ifoLocation = incommingDir.FullName + "\\VIDEO_TS.IFO";
+                            // follow it. ifoLocation is handed to the player as it is (%T), so it
+                            // is joined with the system's own separator.
+                            myMovie.ifoLocation = System.IO.Path.Combine(incommingDir.FullName, "VIDEO_TS.IFO");
                             myMovie.Path = incommingDir.FullName;
 
                             pictureBox1.Dispose();
@@ -1003,9 +1005,15 @@ namespace DVD_Displayer
             string windowsPath = System.Environment.GetEnvironmentVariable("WINDIR");
             System.Diagnostics.Process prc = new System.Diagnostics.Process();
 
-            // The URL is started as the file name, so the shell opens it with the default browser.
-            // windowsPath is not used here.
-            prc.StartInfo.FileName = webUrl;
+            // On Windows the URL is started as the file name, so the shell opens it with the
+            // default browser; elsewhere xdg-open is handed the URL. windowsPath is not used here.
+            if (System.Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                prc.StartInfo.FileName = "xdg-open";
+                prc.StartInfo.Arguments = webUrl;
+            }
+            else
+                prc.StartInfo.FileName = webUrl;
             prc.Start();
         }
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using MergeInPlayerConfig;
 using System.IO;
 using System.Security.AccessControl;
 

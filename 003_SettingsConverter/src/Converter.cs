@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
+using MergeInPlayerConfig;
 using System.Xml.Schema;
 using System.Data;
 

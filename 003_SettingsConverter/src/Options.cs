@@ -3,6 +3,7 @@ using System.Collections;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
+using MergeInPlayerConfig;
 
 namespace SettingsConverter
 {

@@ -1,0 +1,78 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DVD_Displayer;
+using Xunit;
+
+namespace Tests
+{
+    public class MovieSiteTests
+    {
+        [Fact]
+        public void SearchStepsThroughResultsAndReportsNoMatch()
+        {
+            using (new MovieSite("10/18/06"))
+            {
+                IMDBSearch search = new IMDBSearch();
+                search.searchIMDB("Matrix, The");
+                Assert.Equal(3, search.count);
+
+                search.selectDvd(3);
+                Assert.Equal("The Matrix Reloaded (2003)", search.dvdTitle);
+                Assert.StartsWith("With an army of machines", search.dvdPlot);
+                Assert.Equal("/title/tt0234215/", search.imdbURL);
+                Assert.Equal(new Size(100, 140), search.dvdCover.Size);
+
+                search.searchIMDB("zzzz");
+                search.selectDvd(1);
+                Assert.Equal(0, search.count);
+                Assert.Equal("No Movies Found!", search.dvdPlot);
+            }
+        }
+
+        [Fact]
+        public void SingleMatchTitlePageFallsBackToThePlotOutline()
+        {
+            using (new MovieSite("10/18/06"))
+            {
+                IMDBSearch search = new IMDBSearch();
+                search.searchIMDB("bug's life");
+                search.selectDvd(1);
+                Assert.Equal(1, search.count);
+                Assert.Equal("A Bug's Life (1998)", search.dvdTitle);
+                Assert.StartsWith("A clumsy inventor ant", search.dvdPlot);
+            }
+        }
+
+        [Fact]
+        public void SavedMovieInfoAndCoverAreReadBackByTheNextScan()
+        {
+            string root = Support.TempDir();
+            string folder = Support.AddMovie(root, "the_matrix");
+            using (new MovieSite("10/18/06"))
+            {
+                Support.WriteSettings(3, root, "/bin/true", "%T");
+                frmMain form = new frmMain(new string[0]);
+                Support.Get<ListBox>(form, "movieList").SelectedIndex = 0;
+
+                Support.Call(form, "editDVDInfoToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("The Matrix (1999)", Support.Get<TextBox>(form, "textMovieTitle").Text);
+                Support.Call(form, "btnSearchNext_Click", null, EventArgs.Empty);
+                Support.Call(form, "btnSearchNext_Click", null, EventArgs.Empty);
+                Support.Call(form, "btnSearchPrevious_Click", null, EventArgs.Empty);
+                Assert.Equal("2", Support.Get<Label>(form, "labelSearchResult").Text);
+                Support.Call(form, "btnSaveInfo_Click", null, EventArgs.Empty);
+
+                Assert.True(File.Exists(Path.Combine(folder, "dvdDisplayerInfo.xml")));
+                Assert.True(File.Exists(Path.Combine(folder, "dvdDisplayer_Cover.jpg")));
+                form.LoadListing();
+                Movie movie = form._MovieCollection[0];
+                Assert.Equal("Matrix, The (1999)", movie.Title);
+                Assert.StartsWith("Thomas Anderson", movie.Plotline);
+                Assert.Equal("/title/tt0133093/", movie.imdbURL);
+                Assert.Equal(new Size(100, 140), movie.Cover.Size);
+            }
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms, the settings.xml beside the runner and the web proxy are shared by every test.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    static class Support
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static string RepoRoot
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "stubs", "moviesite.py")))
+                    dir = Path.GetDirectoryName(dir);
+                return dir;
+            }
+        }
+
+        public static string Stub(string name) { return Path.Combine(RepoRoot, "stubs", name); }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try { return target.GetType().GetMethod(name, Any).Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static object CallStatic(string typeName, string name, params object[] args)
+        {
+            return Type.GetType(typeName, true).GetMethod(name, Any).Invoke(null, args);
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Any).GetValue(target);
+        }
+
+        public static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dvdtests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Makes folder/VIDEO_TS/VIDEO_TS.IFO below root and returns the VIDEO_TS folder.</summary>
+        public static string AddMovie(string root, string folder)
+        {
+            string dir = Path.Combine(root, folder, "VIDEO_TS");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "VIDEO_TS.IFO"), "");
+            return dir;
+        }
+
+        public static string SettingsPath { get { return Path.Combine(Application.StartupPath, "settings.xml"); } }
+
+        public static void WriteSettings(int depth, string location, string playerLocation, string parameters)
+        {
+            File.WriteAllText(SettingsPath,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<options>\n  <searchDepth>" + depth + "</searchDepth>\n" +
+                "  <defaultPlayer name=\"Rec\" location=\"" + playerLocation + "\" parameters=\"" + parameters + "\" />\n" +
+                "  <locations>" + location + "</locations>\n" +
+                "  <players name=\"Other\" location=\"/bin/true\" parameters=\"\" />\n" +
+                "  <players name=\"Rec\" location=\"" + playerLocation + "\" parameters=\"" + parameters + "\" />\n</options>\n");
+        }
+
+        /// <summary>Waits up to ten seconds for the stand-ins' log to hold a line starting with prefix.</summary>
+        public static string WaitForLog(string log, string prefix)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                if (File.Exists(log))
+                    foreach (string line in File.ReadAllLines(log))
+                        if (line.StartsWith(prefix)) return line;
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        public static string CaptureConsole(Action run)
+        {
+            TextWriter oldOut = Console.Out;
+            TextReader oldIn = Console.In;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            Console.SetIn(new StringReader("\n"));
+            try { run(); }
+            finally { Console.SetOut(oldOut); Console.SetIn(oldIn); }
+            return output.ToString();
+        }
+    }
+
+    /// <summary>
+    /// Runs stubs/moviesite.py on a free loopback port with its own version file, and points the
+    /// program's web requests at it as their proxy while the test runs.
+    /// </summary>
+    sealed class MovieSite : IDisposable
+    {
+        readonly Process server;
+        public readonly string VersionFile = Path.GetTempFileName();
+
+        public MovieSite(string newestRelease)
+        {
+            File.WriteAllText(VersionFile, newestRelease + "\n");
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = Process.Start(new ProcessStartInfo("python3", "\"" + Support.Stub("moviesite.py") + "\" " + port + " \"" + VersionFile + "\"") { UseShellExecute = false, RedirectStandardError = true });
+            server.ErrorDataReceived += delegate { };
+            server.BeginErrorReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = null;
+            server.Kill();
+            server.WaitForExit();
+            File.Delete(VersionFile);
+        }
+    }
+}
