@@ -62,6 +62,9 @@ namespace Tests
                 Support.Call(form, "btnSearchNext_Click", null, EventArgs.Empty);
                 Support.Call(form, "btnSearchPrevious_Click", null, EventArgs.Empty);
                 Assert.Equal("2", Support.Get<Label>(form, "labelSearchResult").Text);
+                Support.Get<TextBox>(form, "textMovieCover").Text = "http://www.imdb.com/poster/tt0076759.png";
+                Support.Call(form, "updateImg", null, new KeyEventArgs(Keys.Return));
+                Support.Call(form, "updateImgOnLeave", null, EventArgs.Empty);
                 Support.Call(form, "btnSaveInfo_Click", null, EventArgs.Empty);
 
                 Assert.True(File.Exists(Path.Combine(folder, "dvdDisplayerInfo.xml")));

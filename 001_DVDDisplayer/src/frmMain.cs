@@ -20,6 +20,9 @@ namespace DVD_Displayer
             //
             
             InitializeComponent();
+            // A cover typed as a URL is loaded before Save Movie Info reads it back: while an
+            // asynchronous load runs the picture box holds its InitialImage instead.
+            this.pictureBox1.WaitOnLoad = true;
             DVD_Displayer.Properties.Settings appSettings = new DVD_Displayer.Properties.Settings();
 
             if (appSettings.mainMaximized == true)
