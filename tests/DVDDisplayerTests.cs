@@ -10,12 +10,6 @@ namespace Tests
 {
     public class DVDDisplayerTests
     {
-        static frmMain Start(string location, int depth, string playerLocation, string parameters)
-        {
-            Support.WriteSettings(depth, location, playerLocation, parameters);
-            return new frmMain(new string[0]);
-        }
-
         static Movie Find(frmMain form, string title)
         {
             foreach (Movie movie in form._MovieCollection)
@@ -28,7 +22,7 @@ namespace Tests
         {
             string root = Support.TempDir();
             Support.AddMovie(root, "the_matrix");
-            frmMain form = Start(root, 3, "/bin/true", "%T");
+            frmMain form = Support.Start(3, root, "/bin/true", "%T");
 
             Assert.Equal("Matrix, The", form._MovieCollection[0].Title);
             Assert.Equal("Rec", ((Player)Support.Get<ComboBox>(form, "dropdown_players").SelectedItem).Name);
@@ -49,7 +43,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(saved, "dvdDisplayerInfo.xml"),
                 "<?xml version=\"1.0\"?>\n<Movie><Title>My Title</Title><Plotline>My plot</Plotline><imdbURL>/title/tt1/</imdbURL></Movie>");
             using (Bitmap cover = new Bitmap(20, 30)) cover.Save(Path.Combine(saved, "dvdDisplayer_Cover.png"));
-            frmMain form = Start(root, 3, "/bin/true", "%T");
+            frmMain form = Support.Start(3, root, "/bin/true", "%T");
 
             Assert.Equal(3, form._MovieCollection.Count);
             Assert.NotNull(Find(form, "Bugs Life, A"));
@@ -82,7 +76,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("STUB_LOG", log);
             string root = Support.TempDir();
             string movie = Support.AddMovie(root, "heat");
-            frmMain form = Start(root, 3, Support.Stub("dvdplayer.sh"), "%T %L");
+            frmMain form = Support.Start(3, root, Support.Stub("dvdplayer.sh"), "%T %L");
             ListBox list = Support.Get<ListBox>(form, "movieList");
             list.SelectedIndex = 0;
             Assert.NotNull(list.SelectedItem);
@@ -97,7 +91,7 @@ namespace Tests
         {
             string root = Support.TempDir();
             Support.AddMovie(Path.Combine(root, "shelf"), "heat");
-            frmMain form = Start(root, 2, "/bin/true", "%T");
+            frmMain form = Support.Start(2, root, "/bin/true", "%T");
             Assert.Equal(0, form._MovieCollection.Count);
 
             frmOptions options = new frmOptions(form.options, form);
@@ -137,7 +131,7 @@ namespace Tests
         public void ImportedConfigNameClashesGetTheNextFreeNumber()
         {
             string root = Support.TempDir();
-            frmMain form = Start(root, 1, "/bin/true", "%T");
+            frmMain form = Support.Start(1, root, "/bin/true", "%T");
             form.options.Players.Add(new Player("VLC", "", ""));
             form.options.Players.Add(new Player("VLC1", "", ""));
 
@@ -149,14 +143,14 @@ namespace Tests
         public void WindowSizeAndMaximizedStateAreRemembered()
         {
             string root = Support.TempDir();
-            frmMain form = Start(root, 1, "/bin/true", "%T");
+            frmMain form = Support.Start(1, root, "/bin/true", "%T");
             form.Size = new Size(612, 540);
             Support.Call(form, "frmClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
-            Assert.Equal(new Size(612, 540), Start(root, 1, "/bin/true", "%T").Size);
+            Assert.Equal(new Size(612, 540), Support.Start(1, root, "/bin/true", "%T").Size);
 
             form.WindowState = FormWindowState.Maximized;
             Support.Call(form, "frmClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
-            Assert.Equal(FormWindowState.Maximized, Start(root, 1, "/bin/true", "%T").WindowState);
+            Assert.Equal(FormWindowState.Maximized, Support.Start(1, root, "/bin/true", "%T").WindowState);
 
             form.WindowState = FormWindowState.Normal;
             Support.Call(form, "frmClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));

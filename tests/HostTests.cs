@@ -13,8 +13,7 @@ namespace Tests
         {
             using (MovieSite site = new MovieSite("10/18/06"))
             {
-                Support.WriteSettings(1, Support.TempDir(), "/bin/true", "%T");
-                frmMain form = new frmMain(new string[0]);
+                frmMain form = Support.Start(1, Support.TempDir(), "/bin/true", "%T");
                 Assert.Equal(-1, Support.Call(form, "checkVersion"));
 
                 File.WriteAllText(site.VersionFile, "11/1/06\n");
@@ -34,8 +33,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("WINDIR", Path.Combine(Support.RepoRoot, "stubs"));
             string root = Support.TempDir();
             string folder = Support.AddMovie(root, "heat");
-            Support.WriteSettings(3, root, "/bin/true", "%T");
-            frmMain form = new frmMain(new string[0]);
+            frmMain form = Support.Start(3, root, "/bin/true", "%T");
             ListBox list = Support.Get<ListBox>(form, "movieList");
             list.SelectedIndex = 0;
             ((Movie)list.SelectedItem).imdbURL = "/title/tt0113277/";

@@ -52,8 +52,7 @@ namespace Tests
             string folder = Support.AddMovie(root, "the_matrix");
             using (new MovieSite("10/18/06"))
             {
-                Support.WriteSettings(3, root, "/bin/true", "%T");
-                frmMain form = new frmMain(new string[0]);
+                frmMain form = Support.Start(3, root, "/bin/true", "%T");
                 Support.Get<ListBox>(form, "movieList").SelectedIndex = 0;
 
                 Support.Call(form, "editDVDInfoToolStripMenuItem_Click", null, EventArgs.Empty);

@@ -64,7 +64,8 @@ namespace Tests
 
         public static string SettingsPath { get { return Path.Combine(Application.StartupPath, "settings.xml"); } }
 
-        public static void WriteSettings(int depth, string location, string playerLocation, string parameters)
+        /// <summary>Writes settings.xml beside the runner and starts the main form over it.</summary>
+        public static DVD_Displayer.frmMain Start(int depth, string location, string playerLocation, string parameters)
         {
             File.WriteAllText(SettingsPath,
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<options>\n  <searchDepth>" + depth + "</searchDepth>\n" +
@@ -72,6 +73,7 @@ namespace Tests
                 "  <locations>" + location + "</locations>\n" +
                 "  <players name=\"Other\" location=\"/bin/true\" parameters=\"\" />\n" +
                 "  <players name=\"Rec\" location=\"" + playerLocation + "\" parameters=\"" + parameters + "\" />\n</options>\n");
+            return new DVD_Displayer.frmMain(new string[0]);
         }
 
         /// <summary>Waits up to ten seconds for the stand-ins' log to hold a line starting with prefix.</summary>
