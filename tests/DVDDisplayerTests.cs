@@ -22,11 +22,14 @@ namespace Tests
         {
             string root = Support.TempDir();
             Support.AddMovie(root, "the_matrix");
+            Support.AddMovie(root, "heat");
             frmMain form = Support.Start(3, root, "/bin/true", "%T");
 
-            Assert.Equal("Matrix, The", form._MovieCollection[0].Title);
+            Assert.NotNull(Find(form, "Matrix, The"));
             Assert.Equal("Rec", ((Player)Support.Get<ComboBox>(form, "dropdown_players").SelectedItem).Name);
-            Assert.Equal("Movies: 1", Support.Get<Label>(form, "labelMovies").Text);
+            Assert.Equal("Movies: 2", Support.Get<Label>(form, "labelMovies").Text);
+            Assert.Equal(0, Support.Get<ListBox>(form, "movieList").SelectedIndex);
+            Assert.True(Support.Get<Button>(form, "btnFindMovie").Enabled);
         }
 
         [Fact]

@@ -491,6 +491,7 @@ namespace DVD_Displayer
                 movieList.DisplayMember = "Title";
                 moviesCurrencyManager = (CurrencyManager)BindingContext[_MovieCollection];
                 moviesCurrencyManager.Refresh();
+                movieList.SelectedIndex = moviesCurrencyManager.Position;
                 labelMovies.Text = "Movies: " + movieList.Items.Count.ToString();
                 if (movieList.SelectedValue != null)
                 {

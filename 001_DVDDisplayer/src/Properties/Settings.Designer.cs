@@ -36,7 +36,7 @@ namespace DVD_Displayer.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("509")]
+        [global::System.Configuration.DefaultSettingValueAttribute("583")]
         public int mainX {
             get {
                 return ((int)(this["mainX"]));
@@ -48,7 +48,7 @@ namespace DVD_Displayer.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("510")]
+        [global::System.Configuration.DefaultSettingValueAttribute("535")]
         public int mainY {
             get {
                 return ((int)(this["mainY"]));
