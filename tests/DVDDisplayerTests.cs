@@ -81,7 +81,6 @@ namespace Tests
             string movie = Support.AddMovie(root, "heat");
             frmMain form = Support.Start(3, root, Support.Stub("dvdplayer.sh"), "%T %L");
             ListBox list = Support.Get<ListBox>(form, "movieList");
-            list.SelectedIndex = 0;
             Assert.NotNull(list.SelectedItem);
 
             Support.Call(form, "btn_play_Click", null, EventArgs.Empty);

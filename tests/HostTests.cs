@@ -35,7 +35,6 @@ namespace Tests
             string folder = Support.AddMovie(root, "heat");
             frmMain form = Support.Start(3, root, "/bin/true", "%T");
             ListBox list = Support.Get<ListBox>(form, "movieList");
-            list.SelectedIndex = 0;
             ((Movie)list.SelectedItem).imdbURL = "/title/tt0113277/";
 
             Support.Call(form, "menu_help_click", null, EventArgs.Empty);

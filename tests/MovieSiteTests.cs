@@ -53,7 +53,6 @@ namespace Tests
             using (new MovieSite("10/18/06"))
             {
                 frmMain form = Support.Start(3, root, "/bin/true", "%T");
-                Support.Get<ListBox>(form, "movieList").SelectedIndex = 0;
 
                 Support.Call(form, "editDVDInfoToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("The Matrix (1999)", Support.Get<TextBox>(form, "textMovieTitle").Text);
