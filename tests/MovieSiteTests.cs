@@ -50,9 +50,12 @@ namespace Tests
         {
             string root = Support.TempDir();
             string folder = Support.AddMovie(root, "the_matrix");
+            Support.AddMovie(root, "heat");
             using (new MovieSite("10/18/06"))
             {
                 frmMain form = Support.Start(3, root, "/bin/true", "%T");
+                ListBox list = Support.Get<ListBox>(form, "movieList");
+                list.SelectedIndex = list.FindStringExact("Matrix, The");
 
                 Support.Call(form, "editDVDInfoToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("The Matrix (1999)", Support.Get<TextBox>(form, "textMovieTitle").Text);
@@ -65,11 +68,12 @@ namespace Tests
                 Support.Call(form, "updateImgOnLeave", null, EventArgs.Empty);
                 Support.Call(form, "btnSaveInfo_Click", null, EventArgs.Empty);
 
+                Assert.Equal(list.FindStringExact("Matrix, The (1999)"), list.SelectedIndex);
                 Assert.True(File.Exists(Path.Combine(folder, "dvdDisplayerInfo.xml")));
                 Assert.True(File.Exists(Path.Combine(folder, "dvdDisplayer_Cover.jpg")));
                 form.LoadListing();
-                Movie movie = form._MovieCollection[0];
-                Assert.Equal("Matrix, The (1999)", movie.Title);
+                list.SelectedIndex = list.FindStringExact("Matrix, The (1999)");
+                Movie movie = (Movie)list.SelectedItem;
                 Assert.StartsWith("Thomas Anderson", movie.Plotline);
                 Assert.Equal("/title/tt0133093/", movie.imdbURL);
                 Assert.Equal(new Size(100, 140), movie.Cover.Size);

@@ -265,6 +265,7 @@ namespace DVD_Displayer
             movieSearch = new IMDBSearch();
 
             this.moviesCurrencyManager.Refresh();
+            movieList.SelectedIndex = moviesCurrencyManager.Position;
         }
         //Movie Information (IMDB) Next Search Result
         private void btnSearchNext_Click(object sender, System.EventArgs e)
