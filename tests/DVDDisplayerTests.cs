@@ -108,11 +108,15 @@ namespace Tests
             Assert.Contains("<searchDepth>4</searchDepth>", written);
             Assert.Contains("<defaultPlayer name=\"Other\" location=\"/bin/true\" parameters=\"-f %L\" />", written);
 
+            form.options.Players.Add(new Player("Third", "/bin/true", ""));
             options = new frmOptions(form.options, form);
+            ComboBox players = Support.Get<ComboBox>(options, "dropdown_players");
+            players.SelectedIndex = 2;
             Support.Call(options, "btn_DeletePlayer_Click", null, EventArgs.Empty);
-            Assert.Equal(1, form.options.Players.Count);
-            Support.Call(options, "btn_cancel_Click", null, EventArgs.Empty);
             Assert.Equal(2, form.options.Players.Count);
+            Assert.Same(form.options.Players[1], players.SelectedItem);
+            Support.Call(options, "btn_cancel_Click", null, EventArgs.Empty);
+            Assert.Equal(3, form.options.Players.Count);
         }
 
         [Fact]

@@ -154,6 +154,7 @@ namespace DVD_Displayer
             // DefaultPlayer when it is null.
             options.Players.Remove((Player)dropdown_players.SelectedItem);
             playerManager.Refresh();
+            dropdown_players.SelectedIndex = playerManager.Position;
             displayPlayerOptions();
         }
 
@@ -310,6 +311,7 @@ namespace DVD_Displayer
             {
                 ((Player)dropdown_players.SelectedItem).Name = newPlayerName;
                 playerManager.Refresh();
+                dropdown_players.SelectedIndex = playerManager.Position;
             }
             displayPlayerOptions();
         }
