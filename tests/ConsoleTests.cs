@@ -44,6 +44,16 @@ namespace Tests
             Assert.Equal("%T", options.Players[0].Parameters);
             Assert.Equal("Power DVD", options.DefaultPlayer.Name);
             Assert.Equal("-f %L", options.DefaultPlayer.Parameters);
+
+            // Blank lines are skipped, and the last section may end with the file.
+            Write(dir, "settings.ini", "[Max Search Depth]\n2\n[Players]\nVLC\n\n[Default Player]\nVLC\n[VLC]\n/usr/bin/vlc\n%T\n" +
+                "[DVD Locations]\n/movies/a\n\n/movies/b\n");
+            Support.CallStatic(Converter, "Main", (object)new[] { ini, xml });
+
+            options = ReadAsTheViewerDoes(xml);
+            Assert.Equal(new[] { "/movies/a", "/movies/b" }, new[] { options.Locations[0], options.Locations[1] });
+            Assert.Equal("VLC", ((Player)Assert.Single(options.Players)).Name);
+            Assert.Equal("/usr/bin/vlc", options.DefaultPlayer.Location);
         }
 
         [Fact]
@@ -57,6 +67,12 @@ namespace Tests
 
             Assert.Contains("has not been converted", output);
             Assert.False(File.Exists(xml));
+
+            // Without an ini the program just ends, leaving an existing settings.xml as it was.
+            File.WriteAllText(xml, "kept");
+            output = Support.CaptureConsole(() => Support.CallStatic(Converter, "Main", (object)new[] { Path.Combine(dir, "none.ini"), xml }));
+            Assert.Equal("", output);
+            Assert.Equal("kept", File.ReadAllText(xml));
         }
 
         [Fact]

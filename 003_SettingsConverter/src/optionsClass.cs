@@ -35,9 +35,10 @@ namespace SettingsConverter
 		/// </summary>
 		public void LoadOptions()
 		{
+			System.IO.StreamReader iniFile = null;
 			try
 			{
-				System.IO.StreamReader iniFile = new System.IO.StreamReader(iniPath);
+				iniFile = new System.IO.StreamReader(iniPath);
 				string fileLine = iniFile.ReadLine();
 
 				while (fileLine != null)
@@ -53,27 +54,26 @@ namespace SettingsConverter
 					if (fileLine.Equals("[DVD Locations]"))
 					{
 						fileLine = iniFile.ReadLine();
-						// Reads until the next header; an empty line throws
-						// IndexOutOfRangeException, and end of file gives a null that throws
-						// NullReferenceException.
-						while (!fileLine[0].Equals('['))
+						// Reads until the next header or the end of the file (null); empty lines
+						// are skipped.
+						while (fileLine != null && !fileLine.StartsWith("["))
 						{
-							DVDLocations.Add(fileLine);
+							if (fileLine != "") DVDLocations.Add(fileLine);
 							fileLine = iniFile.ReadLine();
 						}
 					}
 					// Checked after the locations loop on purpose, since fileLine now holds the
-					// header that ended it.
-					if (fileLine.Equals("[Players]"))
+					// header that ended it, or null at the end of the file.
+					if ("[Players]".Equals(fileLine))
 					{
 						fileLine = iniFile.ReadLine();
-						while (!fileLine[0].Equals('['))
+						while (fileLine != null && !fileLine.StartsWith("["))
 						{
-							PlayerData.Rows.Add(new object[]{fileLine});
+							if (fileLine != "") PlayerData.Rows.Add(new object[]{fileLine});
 							fileLine = iniFile.ReadLine();
 						}
 					}
-					if (fileLine.Equals("[Default Player]"))
+					if ("[Default Player]".Equals(fileLine))
 					{
 						SetDefaultPlayer(iniFile.ReadLine());
 					}
@@ -81,7 +81,7 @@ namespace SettingsConverter
 					// their header.
 					foreach (DataRow row in PlayerData.Rows)
 					{
-						if (fileLine.Equals("[" + row["Player"].ToString() + "]"))
+						if (("[" + row["Player"].ToString() + "]").Equals(fileLine))
 						{
 							// Expects exactly two lines after the player header: location, then
 							// parameters.
@@ -104,9 +104,12 @@ namespace SettingsConverter
 				// overwrite them later.
 				PlayerLocation = "";
 				PlayerParams = "";
+				// The caller still learns that there is no ini, so it writes no settings.xml.
+				throw;
 			}
 			catch (System.Exception e)
 			{
+				if (iniFile != null) iniFile.Close();
 				throw e;
 			}
 
@@ -170,9 +173,10 @@ namespace SettingsConverter
 
 		public string GetPlayerLocation(string playerName)
 		{
+			System.IO.StreamReader iniFile = null;
 			try
 			{
-				System.IO.StreamReader iniFile = new System.IO.StreamReader(iniPath);
+				iniFile = new System.IO.StreamReader(iniPath);
 				string fileLine = iniFile.ReadLine();
 
 				while (fileLine != null)
@@ -181,9 +185,10 @@ namespace SettingsConverter
 					{
 						fileLine = iniFile.ReadLine();
 						// Keeps the text after '=' and cuts after the first '.' plus three
-						// characters, e.g. "Path=C:\a\p.exe /x" gives "C:\a\p.exe".
+						// characters that end the path (a space or the end follows), e.g.
+						// "Path=C:\my.app\p.exe /x" gives "C:\my.app\p.exe".
 						fileLine = fileLine.Substring(fileLine.IndexOf('=') + 1);
-						fileLine = fileLine.Substring(0, fileLine.IndexOf('.') + 4);
+						fileLine = System.Text.RegularExpressions.Regex.Match(fileLine, @"^.*?\.[^. \\]{3}(?= |$)").Value;
 						SetPlayerLocation(fileLine);
 					}
 					fileLine = iniFile.ReadLine();
@@ -194,6 +199,7 @@ namespace SettingsConverter
 			catch
 			{
 				// Do nothing because we have defaults.
+				if (iniFile != null) iniFile.Close();
 			}
 
 			return PlayerLocation;
@@ -205,23 +211,28 @@ namespace SettingsConverter
 		public string GetPlayerParams(string playerName)
 		{
 			System.IO.StreamReader iniFile = new System.IO.StreamReader(iniPath);
-			string fileLine = iniFile.ReadLine();
-
-			while (fileLine != null)
+			try
 			{
-				if (fileLine.Equals("[" + playerName + "]"))
-				{
-					fileLine = iniFile.ReadLine();
-					// Skips the location line; the parameters are on the second line after the
-					// header.
-					fileLine = iniFile.ReadLine();
-					fileLine = fileLine.Substring(fileLine.IndexOf('=') + 1);
-					SetPlayerParams(fileLine);
-				}
-				fileLine = iniFile.ReadLine();
-			}
+				string fileLine = iniFile.ReadLine();
 
-			iniFile.Close();
+				while (fileLine != null)
+				{
+					if (fileLine.Equals("[" + playerName + "]"))
+					{
+						fileLine = iniFile.ReadLine();
+						// Skips the location line; the parameters are on the second line after the
+						// header.
+						fileLine = iniFile.ReadLine();
+						fileLine = fileLine.Substring(fileLine.IndexOf('=') + 1);
+						SetPlayerParams(fileLine);
+					}
+					fileLine = iniFile.ReadLine();
+				}
+			}
+			finally
+			{
+				iniFile.Close();
+			}
 
 			return PlayerParams;
 		}
