@@ -100,6 +100,7 @@ namespace Tests
             Support.Get<ComboBox>(options, "dropdown_players").SelectedIndex = 0;
             Support.Call(options, "btn_SetDefaultPlayer_Click", null, EventArgs.Empty);
             Support.Get<TextBox>(options, "txt_playerParams").Text = "-f %L";
+            Support.Get<ComboBox>(options, "dropdown_players").SelectedIndex = 1;
             Support.Get<NumericUpDown>(options, "txtSearchDepth").Value = 4;
             Support.Call(options, "btn_save_Click_1", null, EventArgs.Empty);
 
@@ -117,6 +118,19 @@ namespace Tests
             Assert.Same(form.options.Players[1], players.SelectedItem);
             Support.Call(options, "btn_cancel_Click", null, EventArgs.Empty);
             Assert.Equal(3, form.options.Players.Count);
+        }
+
+        [Fact]
+        public void OptionsOpenOverSettingsWithoutADefaultPlayer()
+        {
+            string root = Support.TempDir();
+            frmMain form = Support.Start(3, root, "/bin/true", "%T");
+            form.options.DefaultPlayer = null;
+
+            frmOptions options = new frmOptions(form.options, form);
+
+            Assert.Equal(3, Support.Get<NumericUpDown>(options, "txtSearchDepth").Value);
+            Assert.Single(Support.Get<ListBox>(options, "LocationList").Items);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -42,6 +43,34 @@ namespace Tests
                 Assert.Equal(1, search.count);
                 Assert.Equal("A Bug's Life (1998)", search.dvdTitle);
                 Assert.StartsWith("A clumsy inventor ant", search.dvdPlot);
+            }
+        }
+
+        [Fact]
+        public void EscapedSearchAndPagesWithoutPlotOrCoverGiveEmptyTextAndThePlaceholder()
+        {
+            const string site = "http://www.imdb.com";
+            Dictionary<string, string> pages = new Dictionary<string, string>();
+            pages[site + "/find?s=tt&q=Tom+%26+Jerry+%231+%2B+2"] = "<html><head><title>IMDb Title  Search</title></head><body>" +
+                "<p><b>Titles (Exact Matches)</b> (Displaying 2 Results)<ol><li><a href=\"/title/tt1/\">One</a></li>" +
+                "<li><a href=\"/title/tt2/\">Two</a></li></ol></p></body></html>";
+            pages[site + "/title/tt1/plotsummary"] = "<html><body><p>Top of the page</p></body></html>";
+            pages[site + "/title/tt1/"] = "<html><body><a name=\"poster\"><img src=\"" + site + "/poster/gone.png\" ></a>" +
+                "<b>Plot Outline:</b> Cat chases mouse.<br></body></html>";
+            pages[site + "/title/tt2/plotsummary"] = "<html><body><p class=\"plotpar\">Never closed</body></html>";
+            pages[site + "/title/tt2/"] = "<html><body><b>Plot Outline:</b> Never ended</body></html>";
+            using (new FixedPages(pages))
+            {
+                IMDBSearch search = new IMDBSearch();
+                search.searchIMDB("Tom & Jerry #1 + 2");
+                Assert.Equal(2, search.count);
+
+                search.selectDvd(1);
+                Assert.Equal("Cat chases mouse.", search.dvdPlot);
+                Assert.Equal(DVD_Displayer.Properties.Resources.output.Size, search.dvdCover.Size);
+
+                search.selectDvd(2);
+                Assert.Equal("", search.dvdPlot);
             }
         }
 

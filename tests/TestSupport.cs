@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -135,6 +137,50 @@ namespace Tests
             server.Kill();
             server.WaitForExit();
             File.Delete(VersionFile);
+        }
+    }
+
+    /// <summary>
+    /// Answers the program's web requests, as their proxy on a loopback port, with fixed pages by
+    /// their full URL and 404 for any other: for pages the movie site stand-in never sends.
+    /// </summary>
+    sealed class FixedPages : IDisposable
+    {
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+
+        public FixedPages(Dictionary<string, string> pages)
+        {
+            listener.Start();
+            new Thread(delegate()
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient client = listener.AcceptTcpClient())
+                        {
+                            NetworkStream stream = client.GetStream();
+                            StreamReader reader = new StreamReader(stream);
+                            string url = reader.ReadLine().Split(' ')[1];
+                            while (reader.ReadLine() != "") { }
+                            string page;
+                            bool found = pages.TryGetValue(url, out page);
+                            byte[] body = Encoding.UTF8.GetBytes(found ? page : "");
+                            byte[] head = Encoding.ASCII.GetBytes((found ? "HTTP/1.0 200 OK" : "HTTP/1.0 404 Not Found") +
+                                "\r\nContent-Type: text/html\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                            stream.Write(head, 0, head.Length);
+                            stream.Write(body, 0, body.Length);
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = null;
+            listener.Stop();
         }
     }
 }

@@ -69,11 +69,18 @@ namespace DVD_Displayer
                 coverLocation = getImg(parsedDvdInfo[1]); ; ;
 
                 // The PictureBox is only used to load the image from the URL; dvdCover keeps the
-                // Image it produced.
+                // Image it produced, or the placeholder when the URL gives no image.
                 coverBox = new PictureBox();
                 if (coverLocation != null)
                 {
-                    coverBox.Load(coverLocation);
+                    try
+                    {
+                        coverBox.Load(coverLocation);
+                    }
+                    catch (Exception)
+                    {
+                        coverBox.Image = Properties.Resources.output;
+                    }
                 }
                 else
                 {
@@ -106,13 +113,11 @@ namespace DVD_Displayer
                 //try getting the description from the plot summary page
                 tag1 = "<p class=\"plotpar\">";
                 tag2 = "</p>";
-                // If tag1 is missing, IndexOf returns -1 and start becomes tag1.Length - 1, so the
-                // search continues from near the top of the page.
+                // A missing tag1 (start below tag1.Length) or a missing tag2 after it (stop -1) is
+                // treated as not found, like a text over the length cap.
                 start = webPage.IndexOf(tag1) + tag1.Length;
                 stop = webPage.IndexOf(tag2, start);
-                // The length cap also rejects a negative span, and the text is then treated as not
-                // found.
-                if (stop - start <= 10000)// plot text is expected to be at most 10,000 characters
+                if (start >= tag1.Length && stop >= start && stop - start <= 10000)// plot text is expected to be at most 10,000 characters
                 {
                     info = webPage.Substring(start, stop - start);
                 }
@@ -135,12 +140,12 @@ namespace DVD_Displayer
                     
                     tag1 = "Plot Outline:</b> ";
                     tag2 = "<br>";
-                    // This block has no length check, so a missing "<br>" after the tag makes
-                    // Substring throw.
+                    // A missing tag1, or no "<br>" after it, leaves the plot empty.
                     start = webPage.IndexOf(tag1) + tag1.Length;
                     stop = webPage.IndexOf(tag2, start);
                     
-                    info = webPage.Substring(start, stop - start);                    
+                    if (start >= tag1.Length && stop >= start)
+                        info = webPage.Substring(start, stop - start);                    
 
                     
                 }
@@ -162,8 +167,9 @@ namespace DVD_Displayer
             globalMovie.Clear();
             if (searchTerm != "")
             {
-                // Spaces become '+' before escaping, so "star wars" is sent as "star+wars".
-                globalMovie.AddRange(getTitles(GetPage("http://www.imdb.com/find?s=tt&q=" + System.Uri.EscapeUriString(searchTerm.Replace(" ", "+")), 1)));
+                // Every reserved character is escaped, then spaces become '+', so "star wars" is
+                // sent as "star+wars" and "a & b" as "a+%26+b".
+                globalMovie.AddRange(getTitles(GetPage("http://www.imdb.com/find?s=tt&q=" + System.Uri.EscapeDataString(searchTerm).Replace("%20", "+"), 1)));
             }
 
             // index 0 means nothing is selected yet; a caller has to call selectDvd to fill in

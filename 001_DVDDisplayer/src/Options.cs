@@ -26,8 +26,9 @@ namespace DVD_Displayer
         /// <param name="options"></param>
         public Options(Options options)
         {
-            // Throws if options.DefaultPlayer is null.
-            DefaultPlayer = new Player(options.DefaultPlayer.Name, options.DefaultPlayer.Location, options.DefaultPlayer.Parameters);
+            // A copy without a default player keeps DefaultPlayer null.
+            if (options.DefaultPlayer != null)
+                DefaultPlayer = new Player(options.DefaultPlayer.Name, options.DefaultPlayer.Location, options.DefaultPlayer.Parameters);
             SearchDepth = options.SearchDepth;
             foreach (Player tempVari in options.Players)
             {

@@ -69,15 +69,17 @@ namespace DVD_Displayer
                     frmOptions theOptionsPage = new frmOptions();
                     theOptionsPage.ShowDialog();
 
-                    // This assumes the options dialog wrote settings.xml. If the user cancelled
-                    // it, this throws inside the catch block and is not caught by the handlers
-                    // below.
-                    TextReader tr = new StreamReader(Application.StartupPath + "\\settings.xml");
-                    options = (Options)serializer.Deserialize(tr);
-                    tr.Close();
-                    
-                    this._DoSettingsExist = true;
-                    InitializePlayerDropDown();
+                    // Only Save writes settings.xml; after Cancel there is none to read, so
+                    // _DoSettingsExist stays false and the program closes.
+                    if (File.Exists(Application.StartupPath + "\\settings.xml"))
+                    {
+                        TextReader tr = new StreamReader(Application.StartupPath + "\\settings.xml");
+                        options = (Options)serializer.Deserialize(tr);
+                        tr.Close();
+                        
+                        this._DoSettingsExist = true;
+                        InitializePlayerDropDown();
+                    }
                 }
                 else
                 {
@@ -161,7 +163,7 @@ namespace DVD_Displayer
 
             foreach (Player player in dropdown_players.Items)
             {
-                if (player.Name.Equals(this.options.DefaultPlayer.Name))
+                if (this.options.DefaultPlayer != null && player.Name.Equals(this.options.DefaultPlayer.Name))
                 {
                     this.dropdown_players.SelectedItem = player;
                     break;
@@ -256,11 +258,24 @@ namespace DVD_Displayer
             
             
             // The info is written into the movie's own folder as dvdDisplayerInfo.xml, which
-            // walkTree reads back on the next scan.
+            // walkTree reads back on the next scan. A failed write is reported like the cover's.
             XmlSerializer s = new XmlSerializer(typeof(Movie));
-            TextWriter w = new StreamWriter(((Movie)movieList.SelectedItem).Path + "\\dvdDisplayerInfo.xml");
-            s.Serialize(w, ((Movie)movieList.SelectedItem));
-            w.Close();
+            try
+            {
+                TextWriter w = new StreamWriter(((Movie)movieList.SelectedItem).Path + "\\dvdDisplayerInfo.xml");
+                try
+                {
+                    s.Serialize(w, ((Movie)movieList.SelectedItem));
+                }
+                finally
+                {
+                    w.Close();
+                }
+            }
+            catch (Exception theError)
+            {
+                MessageBox.Show("There was an error saving the DVD info.\r\n\r\n" + theError.ToString());
+            }
 
             movieSearch = new IMDBSearch();
 
@@ -353,11 +368,11 @@ namespace DVD_Displayer
 
             string oldPath = ((Movie)movieList.SelectedItem).Path;
 
-            if (MouseButtons.Right == e.Button)
+            // A right-click moves the selection to the item under the cursor, so the context
+            // menu acts on that item. On empty space IndexFromPoint returns -1 and the selection
+            // stays, so the check below never meets a null selection.
+            if (MouseButtons.Right == e.Button && movieList.IndexFromPoint(e.Location) >= 0)
             {
-                // A right-click moves the selection to the item under the cursor, so the context
-                // menu acts on that item. IndexFromPoint returns -1 on empty space, which clears
-                // the selection.
                 movieList.SelectedIndex = movieList.IndexFromPoint(e.Location);
             }
 
@@ -405,7 +420,7 @@ namespace DVD_Displayer
             
             foreach (Player player in dropdown_players.Items)
             {
-                if (player.Name.Equals(this.options.DefaultPlayer.Name))
+                if (this.options.DefaultPlayer != null && player.Name.Equals(this.options.DefaultPlayer.Name))
                 {
                     this.dropdown_players.SelectedItem = player;
                     break;
@@ -565,8 +580,14 @@ namespace DVD_Displayer
                                         // A saved info file replaces the default Movie completely.
                                         // Its Title and Plotline are kept unless Plotline is
                                         // empty, as checked below.
-                                        myMovie = (Movie)s.Deserialize(r);
-                                        r.Close();
+                                        try
+                                        {
+                                            myMovie = (Movie)s.Deserialize(r);
+                                        }
+                                        finally
+                                        {
+                                            r.Close();
+                                        }
                                     }
                                 }
                             }
@@ -862,8 +883,7 @@ namespace DVD_Displayer
         {
             labelSearchResult.Text = this.movieSearch.index.ToString();
             labelSearchCount.Text = this.movieSearch.count.ToString();
-            // With one result or none, the arrow buttons keep their current state. editMode
-            // disables them when entering.
+            // With one result or none, both arrow buttons are disabled.
             if (this.movieSearch.count > 1)
             {
                 if (this.movieSearch.index < this.movieSearch.count)
@@ -882,6 +902,11 @@ namespace DVD_Displayer
                 {
                     btnSearchPrevious.Enabled = false;
                 }
+            }
+            else
+            {
+                btnSearchNext.Enabled = false;
+                btnSearchPrevious.Enabled = false;
             }
         }
         /// <summary>
@@ -929,10 +954,10 @@ namespace DVD_Displayer
                     // with "\r". Without that "\r", Substring throws, which is reported as -2.
                     int i = text.IndexOf("\r");
                     string item = text.Substring(0, i).Trim();
-                    // Both dates are parsed with the same fixed pattern, so only the pattern
-                    // matters. Digits are read as month/day/year whatever the UI culture.
-                    DateTime newDate = DateTime.ParseExact(item, "M/d/yy", CultureInfo.CurrentUICulture);
-                    DateTime oldDate = DateTime.ParseExact(this.thisReleaseDate, "M/d/yy", CultureInfo.CurrentUICulture);
+                    // Both dates are parsed with the same fixed pattern and the invariant culture,
+                    // so '/' is a slash and digits are read as month/day/year whatever the UI culture.
+                    DateTime newDate = DateTime.ParseExact(item, "M/d/yy", CultureInfo.InvariantCulture);
+                    DateTime oldDate = DateTime.ParseExact(this.thisReleaseDate, "M/d/yy", CultureInfo.InvariantCulture);
                     // The result is the number of days since a newer release, clamped at 0, or -1
                     // when the server date is not later than thisReleaseDate. For example, with a
                     // release date of 10/18/06, a server date of 11/1/06 and today 11/11/06, the
@@ -1051,9 +1076,15 @@ namespace DVD_Displayer
                 XmlSerializer serializer = new XmlSerializer(typeof(Player));
                 TextReader reader = new StreamReader(filePath);
 
-                Player newConfig = (Player)serializer.Deserialize(reader);
-
-                reader.Close();
+                Player newConfig;
+                try
+                {
+                    newConfig = (Player)serializer.Deserialize(reader);
+                }
+                finally
+                {
+                    reader.Close();
+                }
                 // A name that clashes with an existing player gets a number appended. settings.xml
                 // is then rewritten below, even if the import failed.
                 newConfig.Name = renameConfigIfNecessary(newConfig.Name, options, 0);
@@ -1112,6 +1143,8 @@ namespace DVD_Displayer
 
         private void deleteDVDToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The menu also opens over an empty list, with no movie selected.
+            if (movieList.SelectedItem == null) return;
             DialogResult result;
             result = MessageBox.Show("Are you sure you want to delete all fiels\r\nassociated with the DVD:\r\n\r\n" + ((Movie)movieList.SelectedItem).Title, "Delete All Files?", MessageBoxButtons.OKCancel);
             if (result == DialogResult.OK)
@@ -1134,6 +1167,7 @@ namespace DVD_Displayer
 
         private void openDVDFolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (movieList.SelectedItem == null) return;
             // The path is quoted so that folders with spaces reach explorer.exe as a single
             // argument.
             string myPath = "\"" + ((Movie)movieList.SelectedItem).Path+ "\"";

@@ -23,6 +23,9 @@ namespace DVD_Displayer
 
         private frmMain _parentForm;
 
+        // The player whose location and parameters the text boxes show.
+        private Player shownPlayer;
+
         public delegate void delPassData();
 
         /// <summary>
@@ -93,10 +96,10 @@ namespace DVD_Displayer
                 dropdown_players.DisplayMember = "name";
                 playerManager = (CurrencyManager)this.BindingContext[options.Players];
 
-                // select the player that is the default in the settings
+                // select the player that is the default in the settings, if there is one
                 foreach (Player p in dropdown_players.Items)
                 {
-                    if (p.Name.Equals(options.DefaultPlayer.Name))
+                    if (options.DefaultPlayer != null && p.Name.Equals(options.DefaultPlayer.Name))
                     {
                         dropdown_players.SelectedItem = p;
                         break;
@@ -150,8 +153,10 @@ namespace DVD_Displayer
 
         private void btn_DeletePlayer_Click(object sender, EventArgs e)
         {
-            // Removing the default player leaves DefaultPlayer pointing at it; save only fills
-            // DefaultPlayer when it is null.
+            // Removing the default player clears DefaultPlayer, so save makes the player then
+            // selected the default.
+            if (options.DefaultPlayer != null && options.DefaultPlayer.Name.Equals(((Player)dropdown_players.SelectedItem).Name))
+                options.DefaultPlayer = null;
             options.Players.Remove((Player)dropdown_players.SelectedItem);
             playerManager.Refresh();
             dropdown_players.SelectedIndex = playerManager.Position;
@@ -187,8 +192,7 @@ namespace DVD_Displayer
         #region Toolbar(s) Section
         /// <summary>
         /// The text boxes are not bound, so the shown location and parameters are copied into the
-        /// selected player here; edits to a player shown earlier are lost when another player is
-        /// picked.
+        /// selected player here; a player shown earlier got its edits when another was picked.
         /// </summary>
         private void btn_save_Click_1(object sender, EventArgs e)
         {
@@ -215,8 +219,14 @@ namespace DVD_Displayer
                 // The file sits in the program's startup folder and is overwritten whole each
                 // save.
                 TextWriter w = new StreamWriter(Application.StartupPath + @"\settings.xml");
-                s.Serialize(w, options);
-                w.Close();
+                try
+                {
+                    s.Serialize(w, options);
+                }
+                finally
+                {
+                    w.Close();
+                }
 
                 // if the form got passed in re-run the movie search (if optional parameters are changed)
                 if (!(_parentForm == null))
@@ -259,7 +269,15 @@ namespace DVD_Displayer
         {
             try
             {
+                // The text boxes are not bound: edits to the player shown until now are kept
+                // in it before the newly selected player is shown.
+                if (shownPlayer != null)
+                {
+                    shownPlayer.Location = txt_playerLocation.Text;
+                    shownPlayer.Parameters = txt_playerParams.Text;
+                }
                 Player x = (Player)dropdown_players.SelectedItem;
+                shownPlayer = x;
                 txt_playerLocation.Text = x.Location;
                 txt_playerParams.Text = x.Parameters;
 
