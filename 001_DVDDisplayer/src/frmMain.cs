@@ -262,14 +262,9 @@ namespace DVD_Displayer
             XmlSerializer s = new XmlSerializer(typeof(Movie));
             try
             {
-                TextWriter w = new StreamWriter(((Movie)movieList.SelectedItem).Path + "\\dvdDisplayerInfo.xml");
-                try
+                using (TextWriter w = new StreamWriter(((Movie)movieList.SelectedItem).Path + "\\dvdDisplayerInfo.xml"))
                 {
                     s.Serialize(w, ((Movie)movieList.SelectedItem));
-                }
-                finally
-                {
-                    w.Close();
                 }
             }
             catch (Exception theError)
