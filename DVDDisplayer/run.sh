@@ -9,4 +9,4 @@ site=$!
 sleep 1
 trap 'kill $site' EXIT
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:$port BROWSER="$here/stubs/browser.sh" WINDIR="$here/stubs"
-mono "$here/001_DVDDisplayer/src/bin/Debug/net48/DVDDisplayer.exe" "$@"
+mono "$here/DVDDisplayer/src/bin/Debug/net48/DVDDisplayer.exe" "$@"
