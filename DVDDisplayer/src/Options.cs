@@ -30,13 +30,13 @@ namespace DVD_Displayer
             if (options.DefaultPlayer != null)
                 DefaultPlayer = new Player(options.DefaultPlayer.Name, options.DefaultPlayer.Location, options.DefaultPlayer.Parameters);
             SearchDepth = options.SearchDepth;
-            foreach (Player tempVari in options.Players)
+            foreach (Player aPlayer in options.Players)
             {
-                Players.Add(new Player(tempVari.Name, tempVari.Location, tempVari.Parameters));
+                Players.Add(new Player(aPlayer.Name, aPlayer.Location, aPlayer.Parameters));
             }
-            foreach (string tempVar in options.Locations)
+            foreach (string aLocation in options.Locations)
             {
-                Locations.Add(tempVar);
+                Locations.Add(aLocation);
             }
         }
         /// <summary>
@@ -45,8 +45,7 @@ namespace DVD_Displayer
         /// <returns></returns>
         public Options Clone()
         {
-            Options Op = new Options(this);
-            return Op;
+            return new Options(this);
         }
 
 

@@ -42,8 +42,7 @@ namespace MergeInPlayerConfig
 
         public Options Clone()
         {
-            Options aOptions = new Options(this);
-            return aOptions;
+            return new Options(this);
         }
 
         [XmlElement("searchDepth")]
@@ -160,7 +159,7 @@ namespace MergeInPlayerConfig
             for (int intLoop = 0; intLoop < aPlayerCollection.Count; intLoop++)
             {
                 // Adds the same Player instances, not copies.
-                Add((Player)aPlayerCollection[intLoop]);
+                Add(aPlayerCollection[intLoop]);
             }
         }
 
