@@ -180,8 +180,8 @@ namespace DVD_Displayer
         }
         private void menu_about_click(object sender, System.EventArgs e)
         {
-            frmAbout frmSplashScreen = new frmAbout();
-            frmSplashScreen.ShowDialog();
+            frmAbout aboutBox = new frmAbout();
+            aboutBox.ShowDialog();
         }
         #endregion Help
 
@@ -708,27 +708,28 @@ namespace DVD_Displayer
             if (i > 0)
             {
                 string firstWord = text.Substring(0, i);
-                bool isNumber = false;
-                // isNumber marks a leading article or filler word that should be moved to the end.
+                bool isUselessWord = false;
+                // isUselessWord marks a leading article or filler word that should be moved to the
+                // end.
                 switch (firstWord)
                 {
                     case "The ":
-                        isNumber = true;
+                        isUselessWord = true;
                         break;
                     case "An ":
-                        isNumber = true;
+                        isUselessWord = true;
                         break;
                     case "A ":
-                        isNumber = true;
+                        isUselessWord = true;
                         break;
                     case "Of ":
-                        isNumber = true;
+                        isUselessWord = true;
                         break;
                     case "That ":
-                        isNumber = true;
+                        isUselessWord = true;
                         break;
                 }
-                if (isNumber == true)
+                if (isUselessWord == true)
                 {
 
                     string theRest = text.Substring(i);
@@ -851,10 +852,6 @@ namespace DVD_Displayer
                 btnSearchPrevious.Visible = false;
                 btnFindMovie.Visible = true;
                 btnSaveInfo.Visible = false;
-                int t1 = heightChange;
-                int t2 = labelMoviePlot.Top;
-                int t3 = textMoviePlot.Height;
-                int t5 = textMoviePlot.Top;
 
                 labelMoviePlot.Top = labelMoviePlot.Top + heightChange;
                 // Subtracting -97 grows the plot box back to its original height.
@@ -1027,11 +1024,10 @@ namespace DVD_Displayer
         /// <param name="webUrl"></param>
         private void openWebPage(string webUrl)
         {
-            string windowsPath = System.Environment.GetEnvironmentVariable("WINDIR");
             System.Diagnostics.Process prc = new System.Diagnostics.Process();
 
             // On Windows the URL is started as the file name, so the shell opens it with the
-            // default browser; elsewhere xdg-open is handed the URL. windowsPath is not used here.
+            // default browser; elsewhere xdg-open is handed the URL.
             if (System.Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 prc.StartInfo.FileName = "xdg-open";
