@@ -15,7 +15,7 @@ namespace DVD_Displayer
     /// </summary>
     class IMDBSearch
     {
-        private ArrayList globalMovie = new ArrayList();//contains the titles of movies to be displayed. 
+        private ArrayList foundTitles = new ArrayList();//contains the titles of movies to be displayed. 
         public int index = 0;//where exactly we are in the arraylist
         public int count = 0;//the length of the arraylist
 
@@ -41,7 +41,7 @@ namespace DVD_Displayer
             if (dvdNumberToDisplay < 1) dvdNumberToDisplay = 1;
             else if (dvdNumberToDisplay > count) dvdNumberToDisplay = count;
 
-            if (globalMovie.Count == 0) //if no movies
+            if (foundTitles.Count == 0) //if no movies
             {
                 // With no matches the fields are reset to a placeholder cover and message, so the
                 // display always has something to show.
@@ -54,19 +54,19 @@ namespace DVD_Displayer
             else
             {
                 // index is 1-based, so the array read below uses index - 1; entry 1 is
-                // globalMovie[0].
+                // foundTitles[0].
                 index = dvdNumberToDisplay;
 
                 parsedDvdInfo = new string[3];
-                parsedDvdInfo = (string[]) globalMovie[index - 1];
+                parsedDvdInfo = (string[]) foundTitles[index - 1];
                 dvdTitle = parsedDvdInfo[0];
                 // Each selection makes up to three page downloads (plot summary, title page for
                 // the outline fallback, title page again for the cover), so it blocks while the
                 // network calls run.
                 dvdPlot = getInfo(parsedDvdInfo[1]);
                 imdbURL = parsedDvdInfo[1];
-                count = globalMovie.Count;
-                coverLocation = getImg(parsedDvdInfo[1]); ; ;
+                count = foundTitles.Count;
+                coverLocation = getImg(parsedDvdInfo[1]);
 
                 // The PictureBox is only used to load the image from the URL; dvdCover keeps the
                 // Image it produced, or the placeholder when the URL gives no image.
@@ -164,18 +164,18 @@ namespace DVD_Displayer
         public void searchIMDB(string searchTerm)
         {
             // A new search always drops the earlier results, even when the term is empty.
-            globalMovie.Clear();
+            foundTitles.Clear();
             if (searchTerm != "")
             {
                 // Every reserved character is escaped, then spaces become '+', so "star wars" is
                 // sent as "star+wars" and "a & b" as "a+%26+b".
-                globalMovie.AddRange(getTitles(GetPage("http://www.imdb.com/find?s=tt&q=" + System.Uri.EscapeDataString(searchTerm).Replace("%20", "+"), 1)));
+                foundTitles.AddRange(getTitles(GetPage("http://www.imdb.com/find?s=tt&q=" + System.Uri.EscapeDataString(searchTerm).Replace("%20", "+"), 1)));
             }
 
             // index 0 means nothing is selected yet; a caller has to call selectDvd to fill in
             // title, plot and cover.
             index = 0;
-            count = globalMovie.Count;
+            count = foundTitles.Count;
 
             dvdTitle = "";
             dvdPlot = "";
@@ -195,7 +195,7 @@ namespace DVD_Displayer
             String coverLocation = null;
             int start = 0;
             int stop;
-            int length;
+            int urlStart;
 
             String tag1;
             String tag2;
@@ -217,11 +217,11 @@ namespace DVD_Displayer
                 // Searches for src=" starting at the poster marker, so the first image source
                 // after it is taken.
                 start = webPage.IndexOf(tag1, start);
-                length = start + tag1.Length;
-                stop = webPage.IndexOf(tag2, length);
+                urlStart = start + tag1.Length;
+                stop = webPage.IndexOf(tag2, urlStart);
                 // The cover URL runs from just after src=" up to the next quote followed by a
                 // space.
-                coverLocation = webPage.Substring(length, stop - length);
+                coverLocation = webPage.Substring(urlStart, stop - urlStart);
 
                
               }
@@ -259,23 +259,23 @@ namespace DVD_Displayer
                     // On a title page the address is read from the text between
                     // "title-tease/rating-stars" and "ratings", and the name comes from the
                     // <title> element.
-                    int length = webPage.IndexOf(specialTag) + specialTag.Length;
-                    int move = webPage.IndexOf(specialTag2, length);
+                    int start = webPage.IndexOf(specialTag) + specialTag.Length;
+                    int stop = webPage.IndexOf(specialTag2, start);
 
-                    string tempArrayString;
-                    tempArrayString = webPage.Substring(length, move - length);
+                    string titleAddress;
+                    titleAddress = webPage.Substring(start, stop - start);
 
                     specialTag = "<title>";
                     specialTag2 = "</title>";
-                    length = webPage.IndexOf(specialTag) + specialTag.Length;
-                    move = webPage.IndexOf(specialTag2, length);
+                    start = webPage.IndexOf(specialTag) + specialTag.Length;
+                    stop = webPage.IndexOf(specialTag2, start);
 
-                    string tempTitleString;
-                    tempTitleString = webPage.Substring(length, move - length);
+                    string titleText;
+                    titleText = webPage.Substring(start, stop - start);
 
                     foundTitle = new string[3];
-                    foundTitle[0] = tempTitleString;
-                    foundTitle[1] = tempArrayString;
+                    foundTitle[0] = titleText;
+                    foundTitle[1] = titleAddress;
                     titleList.Add(foundTitle);
                     return titleList;
                 }
