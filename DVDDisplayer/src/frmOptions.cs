@@ -276,10 +276,10 @@ namespace DVD_Displayer
                     shownPlayer.Location = txt_playerLocation.Text;
                     shownPlayer.Parameters = txt_playerParams.Text;
                 }
-                Player x = (Player)dropdown_players.SelectedItem;
-                shownPlayer = x;
-                txt_playerLocation.Text = x.Location;
-                txt_playerParams.Text = x.Parameters;
+                Player selectedPlayer = (Player)dropdown_players.SelectedItem;
+                shownPlayer = selectedPlayer;
+                txt_playerLocation.Text = selectedPlayer.Location;
+                txt_playerParams.Text = selectedPlayer.Parameters;
 
                 // check to see if the player displayed is the default player
                 if (options.DefaultPlayer.Name.Equals(((Player)dropdown_players.SelectedItem).Name))
